@@ -8,6 +8,25 @@ public unsafe partial class LSMessageFilter : IMessageFilter, IDisposable
     private TLSStringList* m_pDropStringList;
     private TLSOwner* m_pLSOwner;
 
+    public LSMessageFilter(TLSOwner* pLSOwner, TLSStringList* pDropStringList, APMPGUI.GUIDlgCryptAby aOwner)
+    {
+        m_pLSOwner = pLSOwner;
+        if (m_pLSOwner != null) {
+            Module1.sbw (m_pLSOwner);
+        }
+        m_pDropStringList = pDropStringList;
+        FOwner = aOwner;
+    }
+
+    public virtual bool PreFilterMessage(ref Message m)
+    {
+        if (m.Msg == 2035) {
+            FOwner.DoShowNormal();
+            return true;
+        }
+        return false;
+    }
+
     private void tlg()
     {
         if (m_pDropStringList != null) {

@@ -1,0 +1,6 @@
+namespace APMPGUI
+{
+	public class GUIDlgCryptAby : GUIDlgSafe
+	{
+	}
+}
