@@ -27,7 +27,7 @@ namespace APMPGUI
 			}
 			// Clearing the pointer makes any later Dispose skip sbx, so sbx runs at most once for
 			// each sbw call.
-			m_pLSOwner = (TLSOwner*)0L;
+			m_pLSOwner = null;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -40,8 +40,7 @@ namespace APMPGUI
 				handled = true;
 				FOwner.DoShowNormal();
 			}
-			bool result = handled;
-			return result;
+			return handled;
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
