@@ -41,10 +41,10 @@ public unsafe partial class LSMessageFilter : IMessageFilter, IDisposable
         m_pLSOwner = null;
     }
 
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
         // Native structures are released only on the disposing path.
-        if (A_0)
+        if (disposing)
         {
             tlg();
         }
