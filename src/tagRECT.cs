@@ -11,19 +11,16 @@ using System.Windows.Forms;
 [NativeCppClass, UnsafeValueType]
 internal struct tagRECT
 {
-    // Fields
     private int data;
 }
 
 [NativeCppClass, StructLayout(LayoutKind.Sequential, Size=0x18)]
 internal struct tagSTGMEDIUM
 {
-    // Fields
     private long data;
     [NativeCppClass, StructLayout(LayoutKind.Explicit, Size=8)]
     internal struct hh
     {
-        // Fields
         [FieldOffset(0)]
         private long data;
     }
@@ -33,7 +30,6 @@ internal struct tagSTGMEDIUM
 [StructLayout(LayoutKind.Sequential, Size=8)]
 internal struct tagSIZE
 {
-    // Fields
     private int data;
 }
 
@@ -41,13 +37,11 @@ internal struct tagSIZE
 [UnsafeValueType, StructLayout(LayoutKind.Sequential, Size=0x3c)]
 internal struct tagTEXTMETRICW
 {
-    // Fields
     private int data;
 }
 
 [StructLayout(LayoutKind.Sequential, Size=0x38), NativeCppClass, UnsafeValueType]
 internal struct tagTEXTMETRICA
 {
-    // Fields
     private int data;
 }
